@@ -7,11 +7,7 @@ namespace WPFNET5CANVAS.Commands
 {
     public class WheelMouseBehaviour : Behavior<Panel>
     {
-        /// <summary>
-        /// The field name differs from the registered name CanvasWheelMouseEventArgs; the
-        /// registered name is the one bindings use.
-        /// </summary>
-        public static readonly DependencyProperty CanvasWhelMouseEventArgsProperty = DependencyProperty.Register(
+        public static readonly DependencyProperty CanvasWheelMouseEventArgsProperty = DependencyProperty.Register(
             "CanvasWheelMouseEventArgs",
             typeof(SpecialMouseArgs<MouseWheelEventArgs>),
             typeof(WheelMouseBehaviour),
@@ -21,12 +17,12 @@ namespace WPFNET5CANVAS.Commands
         {
             get
             {
-                return (SpecialMouseArgs<MouseWheelEventArgs>)GetValue(CanvasWhelMouseEventArgsProperty);
+                return (SpecialMouseArgs<MouseWheelEventArgs>)GetValue(CanvasWheelMouseEventArgsProperty);
             }
 
             set
             {
-                SetValue(CanvasWhelMouseEventArgsProperty, value);
+                SetValue(CanvasWheelMouseEventArgsProperty, value);
             }
 
         }
