@@ -82,11 +82,7 @@ namespace WPFNET5CANVAS.ViewModels
             MessageBox.Show("MouseDownCommand");
         }
 
-        /// <summary>
-        /// This takes object rather than the typed argument; it still fits the delegate because
-        /// parameter types may be contravariant.
-        /// </summary>
-        private bool CanExecute_CanvasMouseDown(object args)
+        private bool CanExecute_CanvasMouseDown(SpecialMouseArgs<MouseEventArgs> args)
         {
             return true;
         }
