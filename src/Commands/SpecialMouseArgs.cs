@@ -7,14 +7,12 @@ namespace WPFNET5CANVAS.Commands
     public class SpecialMouseArgs<T>
     {
         // フィールド
-#pragma warning disable CS8618
         private Canvas selectedCanvas;
         /// <summary>
         /// T is the kind of WPF mouse event argument carried, MouseEventArgs or
         /// MouseWheelEventArgs.
         /// </summary>
         private T mouseArgs;
-#pragma warning restore CS8618
 
         // プロパティー
         public Canvas SelectedCanvas { get { return selectedCanvas; } set { selectedCanvas = value; } }
@@ -22,6 +20,8 @@ namespace WPFNET5CANVAS.Commands
         public T MouseArgs { get { return mouseArgs; } set { mouseArgs = value; } }
 
         // コンストラクタ
+#pragma warning disable CS8618
         public SpecialMouseArgs() { }
+#pragma warning restore CS8618
     }
 }
